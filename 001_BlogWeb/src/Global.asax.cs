@@ -1,5 +1,5 @@
 using Blog.Classe.code;
-using Blog.Classe.code.Dados;
+using static Blog.Classe.code.Dados;
 using Blog.Web.code;
 using System;
 using System.Linq;
