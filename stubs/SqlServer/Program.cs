@@ -143,7 +143,7 @@ class Sessao(TcpClient xCliente, NpgsqlDataSource xFonte)
         if (xPg == null) xPg = xFonte.OpenConnection();
         if (xTipo == 0x01)
         {
-            var xLinhas = Consultar(Traduzir(Encoding.Unicode.GetString(xMsg, (int)r.BaseStream.Position, xMsg.Length - (int)r.BaseStream.Position), null, null), new List<Parametro>(), w);
+            var xLinhas = Consultar(Traduzir(Encoding.Unicode.GetString(xMsg, (int)r.BaseStream.Position, xMsg.Length - (int)r.BaseStream.Position), null), new List<Parametro>(), w);
             Done(w, 0xFD, 0x10, xLinhas);
             return;
         }
@@ -158,7 +158,7 @@ class Sessao(TcpClient xCliente, NpgsqlDataSource xFonte)
             xParametros.Add(new Parametro(xNome.TrimStart('@'), xTipoTds, (xStatus & 1) == 1, LerValor(r, xTipoTds)));
         }
         var xSaidas = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        var xSql = Traduzir((string)xParametros[0].Valor, xSaidas, xParametros);
+        var xSql = Traduzir((string)xParametros[0].Valor, xSaidas);
         var xValores = xParametros.Skip(2).ToList();
         Dictionary<string, object> xLinha = null;
         if (xSaidas.Count > 0)
@@ -187,17 +187,14 @@ class Sessao(TcpClient xCliente, NpgsqlDataSource xFonte)
         Done(w, 0xFE, 0, 0);
     }
 
-    /// <summary>T-SQL para PostgreSQL: [nomes] sem colchetes, TOP n em LIMIT n, EXEC em SELECT * FROM função(...)</summary>
-    static string Traduzir(string xSql, Dictionary<string, string> xSaidas, List<Parametro> xParametros)
+    /// <summary>T-SQL para PostgreSQL, fora dos literais: [nomes] sem colchetes, um número colado a uma palavra
+    /// (1ORDER BY) separado dela; TOP n em LIMIT n; EXEC em SELECT * FROM função(...)</summary>
+    static string Traduzir(string xSql, Dictionary<string, string> xSaidas)
     {
-        var xTexto = new StringBuilder();
-        bool xAspas = false;
-        foreach (var c in xSql)
-        {
-            if (c == '\'') xAspas = !xAspas;
-            if (xAspas || (c != '[' && c != ']')) xTexto.Append(c);
-        }
-        xSql = xTexto.ToString().Trim();
+        var xPartes = Regex.Split(xSql, "('[^']*')");
+        for (int i = 0; i < xPartes.Length; i += 2)
+            xPartes[i] = Regex.Replace(xPartes[i].Replace("[", "").Replace("]", ""), @"(?<![\w@.$])(\d+)(?=[A-Za-z_])", "$1 ");
+        xSql = string.Concat(xPartes).Trim();
         var xTop = Regex.Match(xSql, @"^SELECT\s+TOP\s*\(?\s*(\d+)\s*\)?", RegexOptions.IgnoreCase);
         if (xTop.Success)
             xSql = "SELECT " + xSql.Substring(xTop.Length) + " LIMIT " + xTop.Groups[1].Value;
