@@ -19,7 +19,7 @@ instalar() {
         apt-get update
         DEBIAN_FRONTEND=noninteractive apt-get install -y "${faltam[@]}"
     fi
-    [ -d "$SITE/node_modules/emodal" ] || (cd "$SITE" && npm install --no-audit --no-fund --no-save emodal@1.2.67)
+    [ -d "$SITE/node_modules/emodal" ] || (cd "$SITE" && npm install --no-audit --no-fund --no-package-lock)
 }
 
 compilar() {
@@ -65,13 +65,13 @@ case "${1:-}" in
     test)
         instalar; compilar
         trap parar EXIT
-        banco
+        banco; site
         dotnet test "$RAIZ/tests/Blog.Tests/Blog.Tests.csproj" -nologo
         ;;
     start)
         instalar; compilar
         trap parar EXIT
-        banco
+        banco; site
         echo "site em http://127.0.0.1:8080/inicio (Ctrl+C para parar)"
         wait
         ;;

@@ -29,7 +29,7 @@ namespace Blog.Web
 
         public void Tratar_Erros(string xMsg)
         {
-            Response.Redirect(Configuracoes.HttpLocation + "erro?detalhe=" + xMsg);
+            Response.Redirect(Configuracoes.HttpLocation + "erro?msg=" + xMsg);
         }
 
         public void Preencher_Categorias()

@@ -61,7 +61,7 @@ namespace Blog.Web.code
         {
             get
             {
-                return "Data Source=sqlserver.example,5003;Initial Catalog=dbblog;User ID=<usuario>;Password=<senha>";
+                return System.Configuration.ConfigurationManager.ConnectionStrings["dbblog"].ConnectionString;
             }
         }
 
