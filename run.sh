@@ -62,18 +62,15 @@ site() {
 }
 
 case "${1:-}" in
-    test)
-        instalar; compilar
-        trap parar EXIT
-        banco; site
-        dotnet test "$RAIZ/tests/Blog.Tests/Blog.Tests.csproj" -nologo
-        ;;
-    start)
-        instalar; compilar
-        trap parar EXIT
-        banco; site
-        echo "site em http://127.0.0.1:8080/inicio (Ctrl+C para parar)"
-        wait
-        ;;
+    test|start) ;;
     *) echo "uso: ./run.sh test | start"; exit 2 ;;
 esac
+instalar; compilar
+trap parar EXIT
+banco; site
+if [ "$1" = test ]; then
+    dotnet test "$RAIZ/tests/Blog.Tests/Blog.Tests.csproj" -nologo
+else
+    echo "site em http://127.0.0.1:8080/inicio (Ctrl+C para parar)"
+    wait
+fi

@@ -39,6 +39,12 @@ namespace Blog.Tests
             return Convert.ToInt32(xDados.Rows[0]["blo_idCategoria"]);
         }
 
+        public static int IdPorHash(string xHash)
+        {
+            var xDados = new Blog.Classe.code.Dados.Blog { StringConexao = Conexao }.Registro_Consulta(" AND blo_hash = '" + xHash + "'");
+            return Convert.ToInt32(xDados.Rows[0]["blo_idBlog"]);
+        }
+
         public static Blog.Classe.code.Dados.Blog NovoPost(string xHash, DateTime xData)
         {
             var xBlog = new Blog.Classe.code.Dados.Blog { StringConexao = Conexao, IdUsuario = IdUsuario, IdBlogCategoria = IdCategoria, Data = xData,

@@ -7,12 +7,6 @@ namespace Blog.Tests
 {
     public class BancoTests
     {
-        static int IdPorHash(string xHash)
-        {
-            var xDados = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao }.Registro_Consulta(" AND blo_hash = '" + xHash + "'");
-            return Convert.ToInt32(xDados.Rows[0]["blo_idBlog"]);
-        }
-
         [Fact]
         public void Categoria_salva_consulta_deleta_e_exige_usuario()
         {
@@ -36,7 +30,7 @@ namespace Blog.Tests
             var xNovo = Ambiente.NovoPost(xHash, new DateTime(2026, 3, 4, 5, 6, 7));
             Assert.Equal(0, xNovo.RetNumero);
 
-            var xBlog = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao, IdBlog = IdPorHash(xHash) };
+            var xBlog = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao, IdBlog = Ambiente.IdPorHash(xHash) };
             xBlog.Registro_Localizar_ID();
             Assert.Equal(0, xBlog.RetNumero);
             Assert.Equal("Titulo " + xHash, xBlog.Titulo);

@@ -36,9 +36,6 @@ namespace Blog.Tests
             return xCampos;
         }
 
-        static int IdPorHash(string xHash) =>
-            Convert.ToInt32(new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao }.Registro_Consulta(" AND blo_hash = '" + xHash + "'").Rows[0]["blo_idBlog"]);
-
         [Fact]
         public void Inicio_lista_cada_categoria_no_menu()
         {
@@ -52,7 +49,7 @@ namespace Blog.Tests
         {
             var xHash = "pagina" + Ambiente.Sufixo;
             Ambiente.NovoPost(xHash, new DateTime(2026, 2, 1));
-            var xPagina = Get("post?id=" + IdPorHash(xHash));
+            var xPagina = Get("post?id=" + Ambiente.IdPorHash(xHash));
             Assert.Contains("<h1>Titulo " + xHash + "</h1>", xPagina);
             Assert.Contains("01/02/2026 Por: <a>Apelido " + Ambiente.Sufixo + "</a>", xPagina);
             Assert.Contains("<p><b>" + xHash + "</b></p>", xPagina);
@@ -106,7 +103,7 @@ namespace Blog.Tests
             xCampos["txtSenha"] = Ambiente.Senha;
             xCampos["txtTituloPost"] = "Meu post";
             Assert.Contains("eModal.alert('Post cadastrado com sucesso', 'Sucesso !!!')", Postback("adicionarpost.aspx", "btnCadastrar", xCampos));
-            var xBlog = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao, IdBlog = IdPorHash(xHash) };
+            var xBlog = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao, IdBlog = Ambiente.IdPorHash(xHash) };
             xBlog.Registro_Localizar_ID();
             Assert.Equal(xOutra, xBlog.IdBlogCategoria);
             Assert.Equal("<i>Conteudo</i>", xBlog.ConteudoHtml);
@@ -127,9 +124,9 @@ namespace Blog.Tests
         {
             var xHash = "xml" + Ambiente.Sufixo;
             Ambiente.NovoPost(xHash + "-a", new DateTime(2026, 5, 1));
-            var xIdA = IdPorHash(xHash + "-a");
+            var xIdA = Ambiente.IdPorHash(xHash + "-a");
             Ambiente.NovoPost(xHash + "-b", new DateTime(2026, 5, 2));
-            var xIdB = IdPorHash(xHash + "-b");
+            var xIdB = Ambiente.IdPorHash(xHash + "-b");
 
             var xPosts = XElement.Parse(Get("xml/posts.aspx?hash=" + xHash)).Elements("post").ToList();
             Assert.Equal(new[] { xIdB, xIdA }, xPosts.Select(p => (int)p.Element("id")));
