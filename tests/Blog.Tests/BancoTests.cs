@@ -40,8 +40,9 @@ namespace Blog.Tests
             Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), xBlog.Data);
             Assert.Equal("<b>" + xHash + "</b>", xBlog.ConteudoHtml);
 
-            xBlog.Registro_Deletar();
-            Assert.Equal(0, xBlog.RetNumero);
+            var xDeletar = new Blog.Classe.code.Dados.Blog { StringConexao = Ambiente.Conexao, IdBlog = xBlog.IdBlog };
+            xDeletar.Registro_Deletar();
+            Assert.Equal(0, xDeletar.RetNumero);
             xBlog.Registro_Localizar_ID();
             Assert.Equal(1, xBlog.RetNumero);
             Assert.Equal("O Registro não existe ou foi deletado", xBlog.RetTexto);

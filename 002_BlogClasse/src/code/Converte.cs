@@ -1,10 +1,11 @@
 using System;
+using System.Data.SqlTypes;
 using System.Web.UI.WebControls;
 
 namespace Blog.Classe.code
 {
     /// <summary>
-    /// Conversões usadas por todo o projeto: nulo, DBNull ou texto inválido dão 0, "" ou DateTime.MinValue
+    /// Conversões usadas por todo o projeto: nulo, DBNull ou texto inválido dão 0, "" ou a menor data do datetime do SQL Server (SqlDateTime.MinValue)
     /// </summary>
     public static class Converte
     {
@@ -28,7 +29,7 @@ namespace Blog.Classe.code
             if (xValor is DateTime)
                 return (DateTime)xValor;
             DateTime xData;
-            return DateTime.TryParse(Convert.ToString(xValor), out xData) ? xData : DateTime.MinValue;
+            return DateTime.TryParse(Convert.ToString(xValor), out xData) ? xData : SqlDateTime.MinValue.Value;
         }
 
         /// <summary>
