@@ -135,7 +135,8 @@ namespace Blog.Web
             ScriptManager.GetCurrent(this.Page).RegisterAsyncPostBackControl(btnCadastrar);
 
 
-            Preencher_Categorias();
+            if (!IsPostBack)
+                Preencher_Categorias();
         }
 
         protected void btnCadastrar_Click(object sender, EventArgs e)

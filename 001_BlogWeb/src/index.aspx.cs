@@ -29,7 +29,7 @@ namespace Blog.Web
 
         public void Tratar_Erros(string xMsg)
         {
-            Response.Redirect(Configuracoes.HttpLocation + "erro?msg=" + xMsg);
+            Response.Redirect(Configuracoes.HttpLocation + "erro?msg=" + HttpUtility.UrlEncode(xMsg));
         }
 
         public void Preencher_Categorias()
@@ -46,7 +46,7 @@ namespace Blog.Web
                     {
                         HtmlGenericControl xLi = new HtmlGenericControl("li");
 
-                        xLi.InnerHtml = "<a class='menuItems' onclick='return FiltrarCategoria(\"" + Converte.CString(xRow["blo_descCategoria"]) + "\")' >" + Converte.CString(xRow["blo_descCategoria"]) + "</a>";
+                        xLi.InnerHtml = "<a class='menuItems' onclick='return FiltrarCategoria(\"" + HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(Converte.CString(xRow["blo_descCategoria"]))) + "\")' >" + HttpUtility.HtmlEncode(Converte.CString(xRow["blo_descCategoria"])) + "</a>";
 
                         menu.Controls.Add(xLi);
                     }
@@ -121,7 +121,7 @@ namespace Blog.Web
             }
             catch(Exception)
             {
-                ScriptManager.RegisterClientScriptBlock(this.Page, this.Page.GetType(), "registrarMsg", "Houve um erro ao se cadastrar entre em contato conosco, e informe esta mensagem.", true);
+                ScriptManager.RegisterClientScriptBlock(this.Page, this.Page.GetType(), "registrarMsg", "ExibirRetorno('Houve um erro ao se cadastrar entre em contato conosco, e informe esta mensagem.', true)", true);
             }
         }
 

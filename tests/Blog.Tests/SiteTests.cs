@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
+using System.Web.Script.Serialization;
 using System.Xml.Linq;
 using Xunit;
 using static Blog.Classe.code.Dados;
@@ -18,10 +19,11 @@ namespace Blog.Tests
 
         string Get(string xUrl) => xHttp.GetAsync(xUrl).Result.Content.ReadAsStringAsync().Result;
 
-        /// <summary>GET da página e postback com os seus campos escondidos, os campos dados e o botão</summary>
-        string Postback(string xUrl, string xBotao, Dictionary<string, string> xCampos)
+        /// <summary>GET da página e postback com os seus campos escondidos, os campos dados e o botão; xAntes corre entre os dois</summary>
+        string Postback(string xUrl, string xBotao, Dictionary<string, string> xCampos, Action<string> xAntes = null)
         {
             var xPagina = Get(xUrl);
+            xAntes?.Invoke(xPagina);
             var xForm = Regex.Matches(xPagina, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]+\" value=\"([^\"]*)\"")
                 .Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
             foreach (var c in xCampos) xForm[c.Key] = c.Value;
@@ -39,9 +41,13 @@ namespace Blog.Tests
         [Fact]
         public void Inicio_lista_cada_categoria_no_menu()
         {
-            var xPagina = Get("inicio");
+            Ambiente.CriarCategoria("Livros \"classicos\" & raros " + Ambiente.Sufixo);
+            var xMenu = Regex.Matches(Get("inicio"), "onclick='return FiltrarCategoria\\((.*?)\\)' >(.*?)</a>").Cast<Match>()
+                .Select(m => new { Nome = WebUtility.HtmlDecode(m.Groups[2].Value), Filtro = WebUtility.HtmlDecode(m.Groups[1].Value) }).ToList();
+            foreach (var xItem in xMenu)
+                Assert.Equal(xItem.Nome, new JavaScriptSerializer().Deserialize<string>(xItem.Filtro));
             foreach (System.Data.DataRow xRow in new Categorias { StringConexao = Ambiente.Conexao }.Registro_Consulta().Rows)
-                Assert.Contains("FiltrarCategoria(\"" + xRow["blo_descCategoria"] + "\")", xPagina);
+                Assert.Contains((string)xRow["blo_descCategoria"], xMenu.Select(i => i.Nome));
         }
 
         [Fact]
@@ -107,6 +113,19 @@ namespace Blog.Tests
             xBlog.Registro_Localizar_ID();
             Assert.Equal(xOutra, xBlog.IdBlogCategoria);
             Assert.Equal("<i>Conteudo</i>", xBlog.ConteudoHtml);
+
+            // uma categoria acima da escolhida é apagada entre o GET e o postback
+            var xIds = new[] { Ambiente.CriarCategoria("Apagada " + Ambiente.Sufixo), Ambiente.CriarCategoria("Escolhida " + Ambiente.Sufixo) };
+            xCampos["txtHash"] = xHash + "-2";
+            Postback("adicionarpost.aspx", "btnCadastrar", xCampos, xPagina =>
+            {
+                xIds = xIds.OrderBy(i => xPagina.IndexOf("<option value=\"" + i + "\"")).ToArray();
+                xCampos["dropCategoria"] = xIds[1].ToString();
+                new Categorias { StringConexao = Ambiente.Conexao, Id_Master = Ambiente.IdUsuario, IdCategoria = xIds[0] }.Registro_Deletar();
+            });
+            xBlog.IdBlog = Ambiente.IdPorHash(xHash + "-2");
+            xBlog.Registro_Localizar_ID();
+            Assert.Equal(xIds[1], xBlog.IdBlogCategoria);
         }
 
         [Fact]
@@ -114,7 +133,7 @@ namespace Blog.Tests
         {
             var xNomes = XElement.Parse(Get("xml/categorias.aspx")).Elements("categoria").Select(c => (string)c.Element("categoria")).ToList();
             Assert.Equal(xNomes.OrderBy(n => n, StringComparer.Ordinal), xNomes);
-            var xFiltrado = XElement.Parse(Get("xml/categorias.aspx?where=" + Uri.EscapeDataString(" AND blo_idCategoria = " + Ambiente.IdCategoria)));
+            var xFiltrado = XElement.Parse(Get("xml/categorias.aspx?where=" + Uri.EscapeDataString("Categoria " + Ambiente.Sufixo)));
             Assert.Equal("Categoria " + Ambiente.Sufixo, (string)xFiltrado.Element("categoria").Element("categoria"));
             Assert.Single(xFiltrado.Elements("categoria"));
         }

@@ -148,7 +148,7 @@ namespace Blog.Web.code
                 xMsg = "Erro não identificado";
             }
 
-            xPage.Response.Redirect(Configuracoes.HttpLocation + "erro?msg=" + xMsg );
+            xPage.Response.Redirect(Configuracoes.HttpLocation + "erro?msg=" + HttpUtility.UrlEncode(xMsg) );
         }
 
         public static void Mostrar_Mensagem(string xMsg, string xTitulo, System.Web.UI.Page xPagina)

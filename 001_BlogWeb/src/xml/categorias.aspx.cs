@@ -22,7 +22,11 @@ namespace Blog.Web.xml
                 Categorias xCategoria = new Categorias();
 
                 //CHAMANDO A FUNÇÃO RESPONSÁVEL POR BUSCAR AS CATEGORIAS COM BASE NO WHERE
-                var xDados = xCategoria.Registro_Consulta(xWhere, "*", "", " blo_descCategoria ");
+                var xDados = xCategoria.Registro_Consulta(string.IsNullOrEmpty(xWhere) ? "" : " AND blo_descCategoria LIKE @where ", "*", "", " blo_descCategoria ", 0,
+                    new System.Data.SqlClient.SqlParameter("@where", "%" + xWhere + "%"));
+
+                //A FALHA NA CONSULTA VAI PARA O CATCH
+                if (xDados == null) throw new Exception(xCategoria.RetTexto);
 
                 //INSTANCIANDO A STRING BUILDER RESPONSAVEL POR GERAR O XML
                 System.Text.StringBuilder xXML = new System.Text.StringBuilder();
@@ -76,6 +80,7 @@ namespace Blog.Web.xml
             catch
             {
                 //IRÁ ESCREVER UMA STRING VAZIA
+                Response.StatusCode = 500;
                 Response.Write("");
             }
         }

@@ -56,6 +56,9 @@ namespace Blog.Web.xml
                 //CHAMANDO A FUNÇÃO RESPONSÁVEL POR BUSCAR OS DADOS PARA PREENCHER O XML
                 var xDados = xBlog.Registro_Consulta(xWhere, "*", "", " blo_data DESC " , 40);
 
+                //A FALHA NA CONSULTA VAI PARA O CATCH
+                if (xDados == null) throw new Exception(xBlog.RetTexto);
+
                 //INSTANCIANDO A STRING BUILDER RESPONSAVEL POR GERAR O XML
                 System.Text.StringBuilder xXML = new System.Text.StringBuilder();
 
@@ -126,6 +129,7 @@ namespace Blog.Web.xml
             catch
             {
                 //IRÁ ESCREVER UMA STRING VAZIA
+                Response.StatusCode = 500;
                 Response.Write("");
             }
         }

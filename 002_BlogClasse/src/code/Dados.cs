@@ -233,9 +233,9 @@ namespace Blog.Classe.code
             ///Fazendo o where
             ///</summary>
             public new DataTable Registro_Consulta(string xWhere = "", string xCampos = "*",
-                        string xGroupBy = "", string xOrderBy = "", int xTopRegistros = 0)
+                        string xGroupBy = "", string xOrderBy = "", int xTopRegistros = 0, params SqlParameter[] xParametros)
             {
-                return base.Registro_Consulta("tbBlogCategorias", xWhere, "*", xGroupBy, xOrderBy, xTopRegistros);
+                return base.Registro_Consulta("tbBlogCategorias", xWhere, "*", xGroupBy, xOrderBy, xTopRegistros, xParametros);
             }
         }
 
@@ -452,7 +452,7 @@ namespace Blog.Classe.code
         ///Fazendo o where
         ///</summary>
         public DataTable Registro_Consulta(string xTabela, string xWhere = "", string xCampos = "*",
-                    string xGroupBy = "", string xOrderBy = "", int xTop = 0)
+                    string xGroupBy = "", string xOrderBy = "", int xTop = 0, params SqlParameter[] xParametros)
         {
             RetNumero = 0;
             RetTexto = string.Empty;
@@ -487,7 +487,7 @@ namespace Blog.Classe.code
                 if (!string.IsNullOrEmpty(xOrderBy))
                     sSql.Append("ORDER BY " + xOrderBy + " ");
 
-                return MDataTable(sSql.ToString());
+                return MDataTable(sSql.ToString(), 0, true, xParametros);
             }
             catch (SqlException ex)
             {
@@ -570,7 +570,7 @@ namespace Blog.Classe.code
         ///<summary>
         ///Função para Criar DataTables
         ///</summary>
-        DataTable MDataTable(string sSql, int xTimeout = 0, bool xFechaConexao = true)
+        DataTable MDataTable(string sSql, int xTimeout = 0, bool xFechaConexao = true, params SqlParameter[] xParametros)
         {
             try
             {
@@ -585,6 +585,7 @@ namespace Blog.Classe.code
 
                 da = MSqlDataAdapter(sSql);
                 if (xTimeout > 0) { da.SelectCommand.CommandTimeout = xTimeout; }
+                da.SelectCommand.Parameters.AddRange(xParametros);
                 da.Fill(dtTemp);
 
                 RetNumero = 0;
