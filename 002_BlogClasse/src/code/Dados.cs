@@ -155,7 +155,7 @@ namespace Blog.Classe.code
             public new DataTable Registro_Consulta(string xWhere = "", string xCampos = "*",
                         string xGroupBy = "", string xOrderBy = "", int xTopRegistros = 0)
             {
-                return base.Registro_Consulta("vwBlog", xWhere, "*", xGroupBy, xOrderBy, xTopRegistros);
+                return base.Registro_Consulta("vwBlog", xWhere, xCampos, xGroupBy, xOrderBy, xTopRegistros);
             }
         }
 
@@ -235,7 +235,7 @@ namespace Blog.Classe.code
             public new DataTable Registro_Consulta(string xWhere = "", string xCampos = "*",
                         string xGroupBy = "", string xOrderBy = "", int xTopRegistros = 0, params SqlParameter[] xParametros)
             {
-                return base.Registro_Consulta("tbBlogCategorias", xWhere, "*", xGroupBy, xOrderBy, xTopRegistros, xParametros);
+                return base.Registro_Consulta("tbBlogCategorias", xWhere, xCampos, xGroupBy, xOrderBy, xTopRegistros, xParametros);
             }
         }
 
@@ -365,7 +365,7 @@ namespace Blog.Classe.code
             public new DataTable Registro_Consulta(string xWhere = "", string xCampos = "*",
                         string xGroupBy = "", string xOrderBy = "", int xTopRegistros = 0)
             {
-                return base.Registro_Consulta("tbBlogCadastros", xWhere, "*", xGroupBy, xOrderBy, xTopRegistros);
+                return base.Registro_Consulta("tbBlogCadastros", xWhere, xCampos, xGroupBy, xOrderBy, xTopRegistros);
             }
         }
 
