@@ -4,7 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 RAIZ=$PWD
-SITE=$RAIZ/001_BlogWeb/src
+SITE=$RAIZ/Blog.Web
 LOGS=$RAIZ/obj/logs
 export MONO_IOMAP=all DOTNET_CLI_TELEMETRY_OPTOUT=1 DOTNET_NOLOGO=1
 mkdir -p "$LOGS"
@@ -46,7 +46,7 @@ banco() {
         || runuser -u postgres -- psql -qc "CREATE ROLE blog LOGIN PASSWORD 'blog'"
     if ! runuser -u postgres -- psql -qtc "SELECT 1 FROM pg_database WHERE datname = 'dbblog'" | grep -q 1; then
         runuser -u postgres -- psql -qc "CREATE DATABASE dbblog OWNER blog"
-        PGPASSWORD=blog psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U blog -d dbblog -f "$RAIZ/002_BlogClasse/src/sql/dbblog.sql"
+        PGPASSWORD=blog psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U blog -d dbblog -f "$RAIZ/Blog.Classe/sql/dbblog.sql"
     fi
     dotnet "$RAIZ/obj/SqlServer/SqlServer.dll" >"$LOGS/sqlserver.log" 2>&1 &
     PIDS+=($!)
@@ -54,7 +54,7 @@ banco() {
 }
 
 site() {
-    sed "s#@SITE@#$SITE#; s#@LOGS@#$LOGS#g" "$RAIZ/001_BlogWeb/nginx.conf" > "$LOGS/nginx.conf"
+    sed "s#@SITE@#$SITE#; s#@LOGS@#$LOGS#g" "$RAIZ/nginx.conf" > "$LOGS/nginx.conf"
     nginx -c "$LOGS/nginx.conf"
     fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:9000 >"$LOGS/fastcgi.log" 2>&1 &
     PIDS+=($!)
