@@ -513,7 +513,7 @@ namespace Blog.Classe.code
                 if (cn == null)
                     cn = new SqlConnection();
 
-                if (StringConexao.ToString() == string.Empty)
+                if (StringConexao == string.Empty)
                 {
                     RetNumero = 1;
                     RetTexto = "O caminho para o banco de Dados não foi definido.";
@@ -522,7 +522,7 @@ namespace Blog.Classe.code
 
                 cn = new SqlConnection();
                 if (xTimeout > 0) StringConexao = StringConexao + ";Connect Timeout=" + xTimeout;
-                cn.ConnectionString = StringConexao.ToString();
+                cn.ConnectionString = StringConexao;
 
                 if (cn.State != ConnectionState.Open)
                     cn.Open();
